@@ -1,0 +1,22 @@
+namespace MIBERA.Workflow.Activities
+{
+    using System;
+    using System.Workflow.Activities;
+    using MIBERA.Workflow.DocumentBase;
+
+    public class RejectDocumentActivity : HandleExternalEventActivity
+    {
+        /// <summary>
+        /// The decision's caption.
+        /// </summary>
+        public string ActionTitle { get; set; }
+
+        public IDocument Document { get; set; }
+
+        protected override void OnInvoked(EventArgs e)
+        {
+            this.Document = ((DocumentEventArgs)e).Document;
+            this.Document.Status = DocumentStatus.Rejected;
+        }
+    }
+}

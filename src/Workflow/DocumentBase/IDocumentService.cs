@@ -1,0 +1,13 @@
+namespace MIBERA.Workflow.DocumentBase
+{
+    using System;
+    using System.Workflow.Activities;
+
+    [ExternalDataExchange]
+    public interface IDocumentService
+    {
+        event EventHandler<DocumentEventArgs> RaiseApproveDocumentWorkflowEvent;
+
+        event EventHandler<DocumentEventArgs> RaiseRejectDocumentWorkflowEvent;
+    }
+}
