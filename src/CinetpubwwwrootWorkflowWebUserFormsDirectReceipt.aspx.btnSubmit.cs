@@ -73,7 +73,6 @@ namespace MIBERA
         private void InitializeComponent()
         {
             this.CanModifyActivities = true;
-            System.Collections.Generic.List<MIBERA.Workflow.Activities.Parameter> list1 = new System.Collections.Generic.List<MIBERA.Workflow.Activities.Parameter>();
             this.terminateActivity1 = new System.Workflow.ComponentModel.TerminateActivity();
             this.employeeActivity17 = new MIBERA.Workflow.Activities.EmployeeActivity();
             this.employeeActivity16 = new MIBERA.Workflow.Activities.EmployeeActivity();
@@ -271,7 +270,7 @@ namespace MIBERA
             // importPageActivity1
             // 
             this.importPageActivity1.ActionButton = "btnSubmit";
-            this.importPageActivity1.DynamicProperties = list1;
+            this.importPageActivity1.DynamicProperties = new System.Collections.Generic.List<MIBERA.Workflow.Activities.Parameter>();
             this.importPageActivity1.FilePath = "C:\\inetpub\\wwwroot\\Workflow\\web\\userforms\\DirectReceipt.aspx";
             this.importPageActivity1.Name = "importPageActivity1";
             // 
